@@ -15,6 +15,7 @@ namespace PlistForensicsAnalyzer_Winform
         private TabPage tabPage_PlistContents;
         private TabPage tabPage_ToolBox;
         private Button button_MainWindow_Start;
+        private Button button_MainWindow_Cancel;
         private Label label_Metadata_DB;
         private RichTextBox richTextBox_PlistContents;
         private RichTextBox richTextBox_ToolBox;
@@ -77,6 +78,7 @@ namespace PlistForensicsAnalyzer_Winform
             this.tabPage_ToolBox = new System.Windows.Forms.TabPage();
             this.richTextBox_ToolBox = new System.Windows.Forms.RichTextBox();
             this.button_MainWindow_Start = new System.Windows.Forms.Button();
+            this.button_MainWindow_Cancel = new System.Windows.Forms.Button();
             this.label_Metadata_DB = new System.Windows.Forms.Label();
             this.button_Connected_Device = new System.Windows.Forms.Button();
             this.button_Environment = new System.Windows.Forms.Button();
@@ -187,6 +189,17 @@ namespace PlistForensicsAnalyzer_Winform
             this.button_MainWindow_Start.Text = "Start Analyze";
             this.button_MainWindow_Start.UseVisualStyleBackColor = true;
             this.button_MainWindow_Start.Click += new System.EventHandler(this.button_MainWindow_Start_Click);
+            // 
+            // button_MainWindow_Cancel
+            // 
+            this.button_MainWindow_Cancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.button_MainWindow_Cancel.Location = new System.Drawing.Point(633, 616);
+            this.button_MainWindow_Cancel.Name = "button_MainWindow_Cancel";
+            this.button_MainWindow_Cancel.Size = new System.Drawing.Size(155, 23);
+            this.button_MainWindow_Cancel.TabIndex = 35;
+            this.button_MainWindow_Cancel.Text = "Cancel";
+            this.button_MainWindow_Cancel.UseVisualStyleBackColor = true;
+            this.button_MainWindow_Cancel.Click += new System.EventHandler(this.button_MainWindow_Cancel_Click);
             // 
             // label_Metadata_DB
             // 
@@ -517,6 +530,7 @@ namespace PlistForensicsAnalyzer_Winform
             this.Controls.Add(this.button_Environment);
             this.Controls.Add(this.textBox_MetadataDB);
             this.Controls.Add(this.label_Metadata_DB);
+            this.Controls.Add(this.button_MainWindow_Cancel);
             this.Controls.Add(this.button_MainWindow_Start);
             this.Controls.Add(this.splitContainer_Background);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

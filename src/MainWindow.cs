@@ -161,10 +161,10 @@ namespace PlistForensicsAnalyzer_Winform
                 this.extracted_path = fbd.SelectedPath;
                 this.textBox_Extracted_Folder.Text = this.extracted_path;
 
-                string[] Volume_Path_Split = this.extracted_path.Split('\\');
+                string[] Volume_Path_Split = this.extracted_path.Split('\\', '/');
 
                 // Only the last two segments of the chosen folder are kept, so the folder path
-                // must contain at least one backslash. For example, "D:\img\Vol" gives "/img/Vol".
+                // must contain at least one '\' or '/'. For example, "D:\img\Vol" gives "/img/Vol".
                 this.volume_path = '/' + Volume_Path_Split[Volume_Path_Split.Length - 2] + '/' + Volume_Path_Split[Volume_Path_Split.Length - 1];
             }
             else

@@ -48,14 +48,12 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
             }
 
             var rootDict1 = (NSDictionary)PropertyListParser.Parse(extract_path + plist_install);
-            // lastUser is read, so its absence throws, but the value is never printed; the Last
-            // User Action line stays empty.
             string lastUser = rootDict1.ObjectForKey("lastUser").ToString();
             string lastUserName = rootDict1.ObjectForKey("lastUserName").ToString();
 
             string buffer = "--- User Information ---" +
                     "\nLast Login User : " + lastUserName +
-                    "\nLast User Action : ";
+                    "\nLast User Action : " + lastUser;
 
             return buffer;
         }
