@@ -53,8 +53,8 @@ namespace PlistForensicsAnalyzer_Winform.Tests
 
         public ToolBoxTests(ToolBoxImage image) => this.image = image;
 
-        /// <summary>Asserts that the report holds each text, for each user where it names {u}.</summary>
-        private void Shows(string handler, params string[] texts)
+        /// <summary>Asserts that the report holds each text, for each user where it names {u}, and returns it.</summary>
+        private string Shows(string handler, params string[] texts)
         {
             string report = this.image.Report(handler);
             foreach (string text in texts)
@@ -64,6 +64,7 @@ namespace PlistForensicsAnalyzer_Winform.Tests
                     Assert.Contains(text.Replace("{u}", u), report);
                 }
             }
+            return report;
         }
 
         [Fact]
@@ -129,14 +130,10 @@ namespace PlistForensicsAnalyzer_Winform.Tests
             "{u}'s Recently Closed Tabs : \n" + ToolBoxImage.Two(i => $"Closed URL : {{u}}-tab{i}\nDate Closed : x{i}\n"));
 
         [Fact]
-        public void BuiltinAppstoreShowsOnlyAppStoreInstalls()
-        {
-            this.Shows(
-                "button_BuiltinAppstore_Click",
-                "App Store Application : Xcode\nVersion : 12.0\nInstall Date : i1\n\n",
-                "App Store Application : Pages\nVersion : 10.2\nInstall Date : i4\n\n");
-            Assert.DoesNotContain("Office", this.image.Report("button_BuiltinAppstore_Click"));
-        }
+        public void BuiltinAppstoreShowsOnlyAppStoreInstalls() => Assert.DoesNotContain("Office", this.Shows(
+            "button_BuiltinAppstore_Click",
+            "App Store Application : Xcode\nVersion : 12.0\nInstall Date : i1\n\n",
+            "App Store Application : Pages\nVersion : 10.2\nInstall Date : i4\n\n"));
 
         [Fact]
         public void BuiltinSearchShowsEachUsersSpotlightShortcuts() => this.Shows(
