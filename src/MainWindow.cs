@@ -141,6 +141,8 @@ namespace PlistForensicsAnalyzer_Winform
                     }
 
                     Main_SqliteReader.Close();
+                    Main_SqliteCommand.Dispose();
+                    Main_DBconnection.Close();
 
                     // The tree path uses "/" separators and is turned into a Windows path. Its
                     // leading "\" supplies the separator between extracted_path and the relative

@@ -3,6 +3,7 @@ namespace PlistForensicsAnalyzer_Winform.Tests
     using System;
     using System.IO;
     using System.Linq;
+    using Claunia.PropertyList;
     using PlistForensicsAnalyzer_Winform.Module.ToolBox;
     using Xunit;
     using static TestImage;
@@ -36,9 +37,9 @@ namespace PlistForensicsAnalyzer_Winform.Tests
                 this.Plist(library + "Preferences/org.cups.PrintingPrefs.plist", D("LastUsedPrinters", A(Two(i => D("PrinterID", u + "P" + i, "Network", u + "N" + i)))));
                 this.Plist(library + "Preferences/com.apple.loginitems.plist", D("SessionItems", D("CustomListItems", A(Two(i => D("Name", u + "-login" + i))))));
                 this.Plist(library + "Preferences/com.apple.recentitems.plist", D("RecentDocuments", D("CustomListItems", A(D("Name", u + "-doc1"), D("URL", "no-name"), D("Name", u + "-doc2")))));
-                this.Plist(library + "Preferences/com.apple.finder.plist", D("FXDesktopVolumePositions", D(u + "-USB", D(), u + "-SD", D())));
+                this.Plist(library + "Preferences/com.apple.finder.plist", D("FXDesktopVolumePositions", D(u + "-Clé USB", D(), u + "-SD", D())));
                 this.Plist(library + "Preferences/com.apple.sidebarlists.plist", D("systemitems", D("VolumesList", A(Two(i => D("Name", u + "-vol" + i))))));
-                this.Plist(library + "Safari/Bookmarks.plist", D("Children", A(D("Children", A(Two(i => D("URLString", u + "-url" + i, "ReadingList", D("DateAdded", "b" + i, "PreviewText", "v" + i))))))));
+                this.Plist(library + "Safari/Bookmarks.plist", D("Children", A(D("Children", A(D("URLString", u + "-plain"), Two(i => D("URLString", u + "-url" + i, "ReadingList", D("DateAdded", "b" + i, "PreviewText", "v" + i))))))));
                 this.Plist(library + "Safari/Downloads.plist", D("DownloadHistory", A(Two(i => D("DownloadEntryPath", u + "-file" + i, "DownloadEntryURL", "u" + i, "DownloadEntryDateFinishedKey", "f" + i)))));
                 this.Plist(library + "Safari/SearchDescriptions.plist", D("WebsiteSpecificSearchDescriptions", A(Two(i => D("SourcePageURLString", u + "-page" + i, "SearchURLTemplateStringFromForm", "q" + i, "DateAdded", "a" + i)))));
                 this.Plist(library + "Safari/RecentlyClosedTabs.plist", D("ClosedTabOrWindowPersistentStates", A(Two(i => D("PersistentState", D("TabURL", u + "-tab" + i, "DateClosed", "x" + i))))));
@@ -118,13 +119,13 @@ namespace PlistForensicsAnalyzer_Winform.Tests
         [Fact]
         public void ConnectedStorageShowsFinderAndSidebarVolumes() => this.Shows(
             "button_ConnectedStorage_Click",
-            "{u} Finder Volume : \n{u}-USB\n{u}-SD\n",
+            "{u} Finder Volume : \n{u}-Clé USB\n{u}-SD\n",
             "{u} Sidebar Volume : \n{u}-vol1\n{u}-vol2\n");
 
         [Fact]
         public void BuiltinWebShowsSafariBookmarksDownloadsSearchesAndClosedTabs() => this.Shows(
             "button_BuiltinWeb_Click",
-            "{u}'s Safari Bookmarks : \n" + ToolBoxImage.Two(i => $"Bookmark URL : {{u}}-url{i}\nAdded Date : b{i}\nPreview Text : v{i}\n"),
+            "{u}'s Safari Bookmarks : \nBookmark URL : {u}-plain\nAdded Date : \nPreview Text : \n" + ToolBoxImage.Two(i => $"Bookmark URL : {{u}}-url{i}\nAdded Date : b{i}\nPreview Text : v{i}\n"),
             "{u}'s Safari Downloaded File : \n" + ToolBoxImage.Two(i => $"Download File : {{u}}-file{i}\nDownload URL : u{i}\nDownload Finished : f{i}\n"),
             "{u}'s Safari Search Keyword : \n" + ToolBoxImage.Two(i => $"Search URL : {{u}}-page{i}\nSearch URL : q{i}\nSearch Date : a{i}\n"),
             "{u}'s Recently Closed Tabs : \n" + ToolBoxImage.Two(i => $"Closed URL : {{u}}-tab{i}\nDate Closed : x{i}\n"));
@@ -140,6 +141,44 @@ namespace PlistForensicsAnalyzer_Winform.Tests
             "button_BuiltinSearch_Click",
             "{u}'s Spotlight Search : \nSearch Keyword : saf\nSelected Item : {u}-Safari\nItem Path : /s\nLast Used : l1\n\n",
             "Search Keyword : te\nSelected Item : {u}-Terminal\nItem Path : /t\nLast Used : l2\n\n");
+
+        [Fact]
+        public void ConnectedDeviceReadsXmlAndBinaryBluetoothPlistsAndLeavesThemAsTheyAre()
+        {
+            using (TestImage image = new TestImage())
+            {
+                Directory.CreateDirectory(image.Root + "/Users");
+                image.Plist("/Library/Preferences/com.apple.Bluetooth.plist", D("DeviceCache", D("d1", D("Name", "Jürgen's Mouse", "LastNameUpdate", "t1"))));
+                string path = image.Root + "/Library/Preferences/com.apple.Bluetooth.plist";
+                byte[] xml = File.ReadAllBytes(path);
+                foreach (byte[] plist in new[] { xml, BinaryPropertyListWriter.WriteToArray(PropertyListParser.Parse(xml)) })
+                {
+                    File.WriteAllBytes(path, plist);
+                    Assert.StartsWith("Bluetooth Device Name : Jürgen's Mouse\nLast Name Update Time : t1\n", image.Report("button_Connected_Device_Click"));
+                    Assert.Equal(plist, File.ReadAllBytes(path));
+                }
+            }
+        }
+
+        [Fact]
+        public void PlistsWithoutAnOptionalDictionaryDoNotStopTheReport()
+        {
+            using (TestImage image = new TestImage())
+            {
+                image.Plist("/Library/Preferences/.GlobalPreferences.plist", D("AppleLocale", "en_US"));
+                foreach (string plist in new[] { "com.apple.finder", "com.apple.sidebarlists", "com.apple.loginitems" })
+                {
+                    image.Plist("/Users/carol/Library/Preferences/" + plist + ".plist", D());
+                }
+
+                Assert.Equal("--- Finder Volume ---\ncarol Finder Volume : \n--- Sidebar Volume ---\ncarol Sidebar Volume : \n", image.Report("button_ConnectedStorage_Click"));
+                Assert.Equal(
+                    "--- Timezone ---\n\\Library\\Preferences\\.GlobalPreferences.plist\nTimzezone Name : \nLongitude : \nLatitude : \n\n\n" +
+                    "--- Set Language ---\n\\Library\\Preferences\\.GlobalPreferences.plist\nen_US\n\n\n" +
+                    "--- Autostart Items ---\n\\Users\\carol\\Library\\Preferences\\com.apple.loginitems.plist\n\n",
+                    image.Report("button_Environment_Click"));
+            }
+        }
 
         [Fact]
         public void EntriesWithoutTheirKeysAreLeftOut()
@@ -163,7 +202,7 @@ namespace PlistForensicsAnalyzer_Winform.Tests
                 Assert.StartsWith("com.apple.Bluetooth.plist not exist\norg.cups.printers.plist not exist\n", empty.Report("button_Connected_Device_Click"));
                 Assert.StartsWith(".GlobalPreferences.plist not exist\n.GlobalPreferences.plist not exist\n", empty.Report("button_Environment_Click"));
                 Assert.Equal("com.apple.TimeMachine.plist not exist\n", empty.Report("button_Backup_Click"));
-                Assert.Equal("NetworkInterfaces.plist not exist" + "preferences.plist not exist" + "com.apple.airport.preferences.plist not exist", empty.Report("button_NetworkInfo_Click"));
+                Assert.Equal("NetworkInterfaces.plist not exist\npreferences.plist not exist\ncom.apple.airport.preferences.plist not exist", empty.Report("button_NetworkInfo_Click"));
                 Assert.Equal("InstallHistory.plist not exist\n", empty.Report("button_Application_Click"));
                 Assert.Equal("InstallHistory.plist not exist\n", empty.Report("button_BuiltinAppstore_Click"));
             }

@@ -37,8 +37,7 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
                     var rootDict1 = (NSDictionary)PropertyListParser.Parse(extract_path + plist_install);
                     NSArray root = (NSArray)rootDict1.ObjectForKey("Children");
                     // Only entries inside a top-level folder's Children array are reported; a
-                    // top-level entry without Children, or with a child lacking ReadingList,
-                    // throws and the rest of that folder is skipped by the empty catch.
+                    // top-level entry without Children throws and is skipped by the empty catch.
                     foreach (NSDictionary book_mark_root in root)
                     {
                         try
@@ -47,11 +46,10 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
                             foreach (NSDictionary child in child_item)
                             {
                                 // Reading list entries carry DateAdded and PreviewText; a plain
-                                // bookmark has no ReadingList, so the cast yields null and the
-                                // next line throws.
+                                // bookmark has no ReadingList, so both are left empty for it.
                                 NSDictionary readingList = (NSDictionary)child.ObjectForKey("ReadingList");
-                                var timestamp = readingList.ObjectForKey("DateAdded").ToString();
-                                var PreviewText = readingList.ObjectForKey("PreviewText").ToString();
+                                var timestamp = readingList?.ObjectForKey("DateAdded").ToString();
+                                var PreviewText = readingList?.ObjectForKey("PreviewText").ToString();
                                 string url = child.ObjectForKey("URLString").ToString();
                                 buffer += "Bookmark URL : " + url + Environment.NewLine;
                                 buffer += "Added Date : " + timestamp + Environment.NewLine;

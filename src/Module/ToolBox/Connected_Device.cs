@@ -28,14 +28,16 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
             // Replace NULL string , because error with plist library
             byte[] data = System.IO.File.ReadAllBytes(extract_path + plist_install);
 
-            // Decoding as ASCII replaces any non-ASCII byte with '?', and the result is written
-            // back over the file inside the extracted image, so the evidence copy is changed on
-            // disk before it is parsed.
-            string res = System.Text.Encoding.ASCII.GetString(data).Replace("\0", "");
-            System.IO.File.WriteAllText(extract_path + plist_install, res);
+            // Only a text plist is cleaned, in memory, so the file inside the extracted image is
+            // left as it is and a binary plist is parsed unchanged.
+            string res = System.Text.Encoding.UTF8.GetString(data).Replace("\0", "");
+            if (!res.StartsWith("bplist"))
+            {
+                data = System.Text.Encoding.UTF8.GetBytes(res);
+            }
 
 #pragma warning disable CS0618
-            var rootDict1 = (NSDictionary)PropertyListParser.Parse(extract_path + plist_install);
+            var rootDict1 = (NSDictionary)PropertyListParser.Parse(data);
             NSDictionary root = (NSDictionary)rootDict1.ObjectForKey("DeviceCache");
 
             // Each DeviceCache key is a device entry; devices without Name or LastNameUpdate are
@@ -123,11 +125,11 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
 
                         try
                         {
-                            // The ID line is already appended when a missing Network key throws,
-                            // so an entry can show up with its ID alone.
+                            // Both keys are read before anything is appended, so an entry missing
+                            // one is left out whole.
                             string PrinterID = printer.ObjectForKey("PrinterID").ToString();
-                            buffer += "Printer ID : " + PrinterID + Environment.NewLine;
                             string Network = printer.ObjectForKey("Network").ToString();
+                            buffer += "Printer ID : " + PrinterID + Environment.NewLine;
                             buffer += "Connected Network : " + Network + Environment.NewLine;
                             buffer += Environment.NewLine;
                         }

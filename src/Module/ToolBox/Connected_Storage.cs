@@ -28,17 +28,19 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
                 if (plist_install_file.Exists)
                 {
                     var rootDict1 = (NSDictionary)PropertyListParser.Parse(extract_path + plist_install);
-                    // If this key is absent, the cast gives null and Keys throws out of the whole
-                    // storage report.
+                    // If this key is absent, the user has no volumes to list.
                     NSDictionary rootFXDesktopVolumePositions = (NSDictionary)rootDict1.ObjectForKey("FXDesktopVolumePositions");
+                    if (rootFXDesktopVolumePositions == null)
+                    {
+                        continue;
+                    }
 
                     foreach (string volumeName in rootFXDesktopVolumePositions.Keys)
                     {
                         string test = volumeName;
 
-                        // Encodes with the system ANSI code page, then decodes as UTF-8, so names
-                        // that are not ASCII can come out changed or with replacement characters.
-                        byte[] bytearr = System.Text.Encoding.Default.GetBytes(test);
+                        // Encodes and decodes as UTF-8, so names that are not ASCII stay as they are.
+                        byte[] bytearr = common_fn.StringToByte(test);
                         test = Encoding.UTF8.GetString(bytearr);
                         buffer += test + Environment.NewLine;
                     }
@@ -62,6 +64,10 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
                 {
                     var rootDict1 = (NSDictionary)PropertyListParser.Parse(extract_path + plist_install);
                     NSDictionary rootSystemitems = (NSDictionary)rootDict1.ObjectForKey("systemitems");
+                    if (rootSystemitems == null)
+                    {
+                        continue;
+                    }
 
                     NSArray rootVolumesList = (NSArray)rootSystemitems.ObjectForKey("VolumesList");
 

@@ -27,14 +27,13 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
             }
 
             var rootDict1 = (NSDictionary)PropertyListParser.Parse(extract_path + plist_install);
-            // If the selected_city dictionary is absent, the next line throws and the environment
-            // report stops.
+            // If the selected_city dictionary is absent, the three values are left empty.
             NSDictionary root = (NSDictionary)rootDict1.ObjectForKey("com.apple.preferences.timezone.selected_city");
 
             // The values are printed in the plist's own text form, with no unit conversion.
-            string timezone = root.ObjectForKey("TimeZoneName").ToString();
-            string Longitude = root.ObjectForKey("Longitude").ToString();
-            string Latitude = root.ObjectForKey("Latitude").ToString();
+            string timezone = root?.ObjectForKey("TimeZoneName").ToString();
+            string Longitude = root?.ObjectForKey("Longitude").ToString();
+            string Latitude = root?.ObjectForKey("Latitude").ToString();
             buffer += "Timzezone Name : " + timezone + Environment.NewLine;
             buffer += "Longitude : " + Longitude + Environment.NewLine;
             buffer += "Latitude : " + Latitude + Environment.NewLine;
@@ -71,8 +70,8 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
         }
 
         /// <summary>
-        /// Relies on the SessionItems/CustomListItems layout; if a user's file lacks it, the whole
-        /// report throws.
+        /// Relies on the SessionItems/CustomListItems layout; a user's file without SessionItems
+        /// lists no items.
         /// </summary>
         private string Parse_LoginItem(string extract_path)
         {
@@ -88,6 +87,10 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
                 {
                     var rootDict1 = (NSDictionary)PropertyListParser.Parse(extract_path + plist_install);
                     NSDictionary root = (NSDictionary)rootDict1.ObjectForKey("SessionItems");
+                    if (root == null)
+                    {
+                        continue;
+                    }
                     NSArray root_list = (NSArray)root.ObjectForKey("CustomListItems");
 
                     foreach (NSDictionary child in root_list)

@@ -21,7 +21,7 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
             FileInfo plist_install_file = new FileInfo(extract_path + plist_install);
             if (!plist_install_file.Exists)
             {
-                return "NetworkInterfaces.plist not exist";
+                return "NetworkInterfaces.plist not exist" + Environment.NewLine;
             }
 
             var rootDict1 = (NSDictionary)PropertyListParser.Parse(extract_path + plist_install);
@@ -61,7 +61,7 @@ namespace PlistForensicsAnalyzer_Winform.Module.ToolBox
             FileInfo plist_install_file = new FileInfo(extract_path + plist_install);
             if (!plist_install_file.Exists)
             {
-                return "preferences.plist not exist";
+                return "preferences.plist not exist" + Environment.NewLine;
             }
 
             var rootDict1 = (NSDictionary)PropertyListParser.Parse(extract_path + plist_install);
